@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="ServerTime.asmx.cs" Class="TimeService.ServerTime" %>
